@@ -648,4 +648,70 @@ namespace AxMibeRel
             this.key = key;
         }
     }
+
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxFormMain3DEventMulticaster : IActiveFormXEvents
+    {
+        private AxFormMain3D parent;
+
+        public AxFormMain3DEventMulticaster(AxFormMain3D parent)
+        {
+            this.parent = parent;
+        }
+
+        public virtual void OnActivate()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnActivate(this.parent, e);
+        }
+
+        public virtual void OnClick()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnClick(this.parent, e);
+        }
+
+        public virtual void OnCreate()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnCreate(this.parent, e);
+        }
+
+        public virtual void OnDblClick()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnDblClick(this.parent, e);
+        }
+
+        public virtual void OnDestroy()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnDestroy(this.parent, e);
+        }
+
+        public virtual void OnDeactivate()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnDeactivate(this.parent, e);
+        }
+
+        public virtual void OnKeyPress(ref short key)
+        {
+            IActiveFormXEvents_OnKeyPressEvent e = new IActiveFormXEvents_OnKeyPressEvent(key);
+            this.parent.RaiseOnOnKeyPress(this.parent, e);
+            key = e.key;
+        }
+
+        public virtual void OnPaint()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnPaint(this.parent, e);
+        }
+
+        public virtual void OnRet2DEvent()
+        {
+            EventArgs e = new EventArgs();
+            this.parent.RaiseOnOnRet2DEvent(this.parent, e);
+        }
+    }
 }
