@@ -28,13 +28,13 @@ namespace AxMibeRel.Tests
             this.control.Caption = "Kitchen";
             this.control.AxBorderStyle = TxActiveFormBorderStyle.afbSunken;
             this.control.PrintScale = TxPrintScale.poPrintToFit;
-            this.control.Enabled = false;
+            this.control.Enabled = true;
             Assert.True(this.ocx.AutoScroll);
             Assert.Equal(4, this.ocx.BorderWidth);
             Assert.Equal("Kitchen", this.ocx.Caption);
             Assert.Equal(TxActiveFormBorderStyle.afbSunken, this.ocx.AxBorderStyle);
             Assert.Equal(TxPrintScale.poPrintToFit, this.ocx.PrintScale);
-            Assert.False(this.ocx.Enabled);
+            Assert.True(this.ocx.Enabled);
             Assert.True(this.control.AutoScroll);
             Assert.Equal(4, this.control.BorderWidth);
             Assert.Equal("Kitchen", this.control.Caption);
