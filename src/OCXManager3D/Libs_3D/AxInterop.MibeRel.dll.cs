@@ -481,7 +481,7 @@ namespace AxMibeRel
             }
         }
 
-        [DispId(0x17), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [DispId(23), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual string LoginState
         {
             get
